@@ -122,6 +122,7 @@ namespace ZenviNo
             {
                 if (ModuleParam.IsUse)
                 {
+                    Getimage();
                 }
 
                 // True is returned whether or not the module is in use.
