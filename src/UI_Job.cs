@@ -28,6 +28,18 @@ namespace ZenviNo
             UI_Out.M_instance.Dock = DockStyle.Bottom;
             Controls.Add(tbc_jobs);
             Controls.Add(UI_Out.M_instance);
+            tbc_jobs.SelectedIndexChanged += (s, e) => SelectedJob()?.Run();
+            Shown += (s, e) =>
+            {
+                UI_Showstr.Instance.Location = new Point(Right, Top);
+                UI_Showstr.Instance.Show();
+                Cthread.Jobs.ForEach(job => job.Run());
+            };
+        }
+
+        internal Cthread SelectedJob()
+        {
+            return Cthread.FindJobByName(tbc_jobs.SelectedTab?.Text);
         }
     }
 }

@@ -18,8 +18,18 @@ namespace ZenviNo
         UI_Showstr()
         {
             Text = "显示数据";
+            StartPosition = FormStartPosition.Manual;
             Controls.Add(hWindow_Final1);
             Controls.Add(linkControls1);
+            linkControls1.Items.Add("图像");
+            // The text is the link of the selected job's tool.
+            linkControls1.TextChanged += (s, e) =>
+            {
+                Cthread job = UI_Job.M_instance.SelectedJob();
+                if (job == null) return;
+                job.tools.ForEach(tool => ((Showstr)tool).Linkstring1 = linkControls1.Text);
+                job.Run();
+            };
         }
     }
 }

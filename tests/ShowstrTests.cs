@@ -57,4 +57,12 @@ public class ShowstrTests
         Job("文字", "文字").ExeModule();
         Assert.EndsWith("获取对象失败\n", UI_Out.M_instance.Text);
     }
+
+    [Fact]
+    public void LinkControlTextRelinksSelectedJob()
+    {
+        Job("链接", "无").ExeModule();
+        UI_Showstr.Instance.linkControls1.Text = "图像";
+        Assert.NotNull(Window.Image);
+    }
 }
