@@ -61,7 +61,7 @@ public class ShowstrTests
     [Fact]
     public void LinkControlTextRelinksSelectedJob()
     {
-        Job("链接", "无").ExeModule();
+        Job("链接", "无");
         UI_Showstr.Instance.linkControls1.Text = "图像";
         Assert.NotNull(Window.Image);
     }
