@@ -74,7 +74,7 @@ namespace ZenviNo
                 // The thread is resolved lazily on first use and then reused on every later call.
                 if (unitCell == null)
                 {
-                    unitCell = GetJoeName();
+                    unitCell = GetJob();
                 }
 
 

@@ -24,7 +24,7 @@ namespace ZenviNo
         public abstract bool ExeModule();
 
         // The job that holds this tool.
-        internal Cthread GetJoeName()
+        internal Cthread GetJob()
         {
             return Cthread.Jobs.Find(job => job.tools.Contains(this));
         }
