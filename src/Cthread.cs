@@ -21,7 +21,7 @@ namespace ZenviNo
             return Jobs.Find(job => job.jobName == name);
         }
 
-        public object GeOutPutParamByName(string name, DataType dataType)
+        public object GetOutputParamByName(string name, DataType dataType)
         {
             return outputs.ContainsKey(name) ? outputs[name] : null;
         }

@@ -82,7 +82,7 @@ namespace ZenviNo
                 if (Linkstring1 != null)
                 {
                     DataType dataType = UI_Showstr.Instance.linkControls1.DataType;
-                    sender1 = unitCell.GeOutPutParamByName(Linkstring1, dataType);
+                    sender1 = unitCell.GetOutputParamByName(Linkstring1, dataType);
                     // A linked output that is not an HImage makes this cast throw, which lands in
                     // the catch below.
                     Image = (HImage)sender1;
