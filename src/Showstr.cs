@@ -46,7 +46,7 @@ namespace ZenviNo
         /// it again.
         /// </summary>
         [NonSerialized]
-        private Cthread unitCell;
+        private Cthread job;
         internal string Linkstring1 = null;
         private object sender1 = new object();
         internal List<Setstr> setstrs = new List<Setstr>();
@@ -72,9 +72,9 @@ namespace ZenviNo
             {
 
                 // The thread is resolved lazily on first use and then reused on every later call.
-                if (unitCell == null)
+                if (job == null)
                 {
-                    unitCell = GetJob();
+                    job = GetJob();
                 }
 
 
@@ -82,7 +82,7 @@ namespace ZenviNo
                 if (Linkstring1 != null)
                 {
                     DataType dataType = UI_Showstr.Instance.linkControls1.DataType;
-                    sender1 = unitCell.GetOutputParamByName(Linkstring1, dataType);
+                    sender1 = job.GetOutputParamByName(Linkstring1, dataType);
                     // A linked output that is not an HImage makes this cast throw, which lands in
                     // the catch below.
                     Image = (HImage)sender1;
@@ -98,7 +98,7 @@ namespace ZenviNo
                     if (UI_Showstr.Instance.Visible)
                     {
                         //仅在当前选中的作业流程界面中显示
-                        if (unitCell.jobName == Cthread.FindJobByName(UI_Job.M_instance.tbc_jobs.SelectedTab.Text).jobName)
+                        if (job.jobName == Cthread.FindJobByName(UI_Job.M_instance.tbc_jobs.SelectedTab.Text).jobName)
                         {
                             // Only the job whose tab is currently selected draws, so jobs running
                             // in other tabs do not overwrite the view.
