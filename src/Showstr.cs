@@ -81,8 +81,7 @@ namespace ZenviNo
                 // With no link name set, the image from the previous call, if any, is shown again.
                 if (Linkstring1 != null)
                 {
-                    DataType dataType = UI_Showstr.Instance.linkControls1.DataType;
-                    sender1 = job.GetOutputParamByName(Linkstring1, dataType);
+                    sender1 = job.GetOutputParamByName(Linkstring1, UI_Showstr.Instance.linkControls1.DataType);
                     // A linked output that is not an HImage makes this cast throw, which lands in
                     // the catch below.
                     Image = (HImage)sender1;
